@@ -1,4 +1,3 @@
-using LtfsGuiLeAdmin.LeCommandQueue;
 using ltfsadminlib;
 using System.Collections.Generic;
 

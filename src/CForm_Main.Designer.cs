@@ -1,0 +1,273 @@
+namespace LtfsGuiLeAdmin
+{
+	partial class CForm_Main
+	{
+		private System.ComponentModel.IContainer components = null;
+
+		protected override void Dispose( bool disposing )
+		{
+			if( disposing && ( components != null ) )
+			{
+				components.Dispose();
+			}
+			base.Dispose( disposing );
+		}
+
+		#region Windows Form Designer generated code
+
+		private void InitializeComponent()
+		{
+			this.m_roButtConnect = new System.Windows.Forms.Button();
+			this.m_roButtRefresh = new System.Windows.Forms.Button();
+			this.m_roCheckForce = new System.Windows.Forms.CheckBox();
+			this.m_roLabelDrives = new System.Windows.Forms.Label();
+			this.m_roListDrives = new System.Windows.Forms.ListView();
+			this.m_roColDriveSerial = new System.Windows.Forms.ColumnHeader();
+			this.m_roColDriveDevice = new System.Windows.Forms.ColumnHeader();
+			this.m_roColDriveAddress = new System.Windows.Forms.ColumnHeader();
+			this.m_roColDriveStatus = new System.Windows.Forms.ColumnHeader();
+			this.m_roLabelCartridges = new System.Windows.Forms.Label();
+			this.m_roListCartridges = new System.Windows.Forms.ListView();
+			this.m_roColCartLabel = new System.Windows.Forms.ColumnHeader();
+			this.m_roColCartLocation = new System.Windows.Forms.ColumnHeader();
+			this.m_roColCartAddress = new System.Windows.Forms.ColumnHeader();
+			this.m_roColCartCapacity = new System.Windows.Forms.ColumnHeader();
+			this.m_roColCartRemaining = new System.Windows.Forms.ColumnHeader();
+			this.m_roColCartPercentUsed = new System.Windows.Forms.ColumnHeader();
+			this.m_roColCartStatus = new System.Windows.Forms.ColumnHeader();
+			this.m_roLabelNode = new System.Windows.Forms.Label();
+			this.m_roTextNode = new System.Windows.Forms.TextBox();
+			this.m_roLabelDetails = new System.Windows.Forms.Label();
+			this.m_roTextDetails = new System.Windows.Forms.TextBox();
+			this.SuspendLayout();
+			// 
+			// m_roButtConnect
+			// 
+			this.m_roButtConnect.Location = new System.Drawing.Point( 12, 12 );
+			this.m_roButtConnect.Name = "m_roButtConnect";
+			this.m_roButtConnect.Size = new System.Drawing.Size( 90, 25 );
+			this.m_roButtConnect.TabIndex = 0;
+			this.m_roButtConnect.Text = "Connect...";
+			this.m_roButtConnect.UseVisualStyleBackColor = true;
+			this.m_roButtConnect.Click += new System.EventHandler( this.On_ButtConnect_Click );
+			// 
+			// m_roButtRefresh
+			// 
+			this.m_roButtRefresh.Location = new System.Drawing.Point( 108, 12 );
+			this.m_roButtRefresh.Name = "m_roButtRefresh";
+			this.m_roButtRefresh.Size = new System.Drawing.Size( 90, 25 );
+			this.m_roButtRefresh.TabIndex = 1;
+			this.m_roButtRefresh.Text = "Refresh";
+			this.m_roButtRefresh.UseVisualStyleBackColor = true;
+			this.m_roButtRefresh.Click += new System.EventHandler( this.On_ButtRefresh_Click );
+			// 
+			// m_roCheckForce
+			// 
+			this.m_roCheckForce.AutoSize = true;
+			this.m_roCheckForce.Location = new System.Drawing.Point( 210, 16 );
+			this.m_roCheckForce.Name = "m_roCheckForce";
+			this.m_roCheckForce.Size = new System.Drawing.Size( 140, 17 );
+			this.m_roCheckForce.TabIndex = 2;
+			this.m_roCheckForce.Text = "Force library inventory";
+			this.m_roCheckForce.UseVisualStyleBackColor = true;
+			// 
+			// m_roLabelDrives
+			// 
+			this.m_roLabelDrives.AutoSize = true;
+			this.m_roLabelDrives.Location = new System.Drawing.Point( 12, 48 );
+			this.m_roLabelDrives.Name = "m_roLabelDrives";
+			this.m_roLabelDrives.Size = new System.Drawing.Size( 37, 13 );
+			this.m_roLabelDrives.TabIndex = 3;
+			this.m_roLabelDrives.Text = "Drives";
+			// 
+			// m_roListDrives
+			// 
+			this.m_roListDrives.Columns.AddRange( new System.Windows.Forms.ColumnHeader[] {
+            this.m_roColDriveSerial,
+            this.m_roColDriveDevice,
+            this.m_roColDriveAddress,
+            this.m_roColDriveStatus} );
+			this.m_roListDrives.FullRowSelect = true;
+			this.m_roListDrives.HideSelection = false;
+			this.m_roListDrives.Location = new System.Drawing.Point( 12, 66 );
+			this.m_roListDrives.Name = "m_roListDrives";
+			this.m_roListDrives.Size = new System.Drawing.Size( 640, 130 );
+			this.m_roListDrives.TabIndex = 4;
+			this.m_roListDrives.UseCompatibleStateImageBehavior = false;
+			this.m_roListDrives.View = System.Windows.Forms.View.Details;
+			this.m_roListDrives.SelectedIndexChanged += new System.EventHandler( this.On_ListDrives_SelectedIndexChanged );
+			// 
+			// m_roColDriveSerial
+			// 
+			this.m_roColDriveSerial.Text = "Serial";
+			this.m_roColDriveSerial.Width = 140;
+			// 
+			// m_roColDriveDevice
+			// 
+			this.m_roColDriveDevice.Text = "Device";
+			this.m_roColDriveDevice.Width = 160;
+			// 
+			// m_roColDriveAddress
+			// 
+			this.m_roColDriveAddress.Text = "Address";
+			this.m_roColDriveAddress.Width = 80;
+			// 
+			// m_roColDriveStatus
+			// 
+			this.m_roColDriveStatus.Text = "Status";
+			this.m_roColDriveStatus.Width = 150;
+			// 
+			// m_roLabelCartridges
+			// 
+			this.m_roLabelCartridges.AutoSize = true;
+			this.m_roLabelCartridges.Location = new System.Drawing.Point( 12, 210 );
+			this.m_roLabelCartridges.Name = "m_roLabelCartridges";
+			this.m_roLabelCartridges.Size = new System.Drawing.Size( 54, 13 );
+			this.m_roLabelCartridges.TabIndex = 5;
+			this.m_roLabelCartridges.Text = "Cartridges";
+			// 
+			// m_roListCartridges
+			// 
+			this.m_roListCartridges.Columns.AddRange( new System.Windows.Forms.ColumnHeader[] {
+            this.m_roColCartLabel,
+            this.m_roColCartLocation,
+            this.m_roColCartAddress,
+            this.m_roColCartCapacity,
+            this.m_roColCartRemaining,
+            this.m_roColCartPercentUsed,
+            this.m_roColCartStatus} );
+			this.m_roListCartridges.FullRowSelect = true;
+			this.m_roListCartridges.HideSelection = false;
+			this.m_roListCartridges.Location = new System.Drawing.Point( 12, 228 );
+			this.m_roListCartridges.Name = "m_roListCartridges";
+			this.m_roListCartridges.Size = new System.Drawing.Size( 640, 300 );
+			this.m_roListCartridges.TabIndex = 6;
+			this.m_roListCartridges.UseCompatibleStateImageBehavior = false;
+			this.m_roListCartridges.View = System.Windows.Forms.View.Details;
+			this.m_roListCartridges.SelectedIndexChanged += new System.EventHandler( this.On_ListCartridges_SelectedIndexChanged );
+			// 
+			// m_roColCartLabel
+			// 
+			this.m_roColCartLabel.Text = "Label";
+			this.m_roColCartLabel.Width = 90;
+			// 
+			// m_roColCartLocation
+			// 
+			this.m_roColCartLocation.Text = "Location";
+			this.m_roColCartLocation.Width = 110;
+			// 
+			// m_roColCartAddress
+			// 
+			this.m_roColCartAddress.Text = "Address";
+			this.m_roColCartAddress.Width = 60;
+			// 
+			// m_roColCartCapacity
+			// 
+			this.m_roColCartCapacity.Text = "Capacity";
+			this.m_roColCartCapacity.Width = 85;
+			// 
+			// m_roColCartRemaining
+			// 
+			this.m_roColCartRemaining.Text = "Remaining";
+			this.m_roColCartRemaining.Width = 85;
+			// 
+			// m_roColCartPercentUsed
+			// 
+			this.m_roColCartPercentUsed.Text = "% Used";
+			this.m_roColCartPercentUsed.Width = 60;
+			// 
+			// m_roColCartStatus
+			// 
+			this.m_roColCartStatus.Text = "Status";
+			this.m_roColCartStatus.Width = 120;
+			// 
+			// m_roLabelNode
+			// 
+			this.m_roLabelNode.AutoSize = true;
+			this.m_roLabelNode.Location = new System.Drawing.Point( 770, 48 );
+			this.m_roLabelNode.Name = "m_roLabelNode";
+			this.m_roLabelNode.Size = new System.Drawing.Size( 58, 13 );
+			this.m_roLabelNode.TabIndex = 7;
+			this.m_roLabelNode.Text = "LTFS Node";
+			// 
+			// m_roTextNode
+			// 
+			this.m_roTextNode.Font = new System.Drawing.Font( System.Drawing.FontFamily.GenericMonospace, 8.25F );
+			this.m_roTextNode.Location = new System.Drawing.Point( 770, 66 );
+			this.m_roTextNode.Multiline = true;
+			this.m_roTextNode.Name = "m_roTextNode";
+			this.m_roTextNode.ReadOnly = true;
+			this.m_roTextNode.Size = new System.Drawing.Size( 350, 130 );
+			this.m_roTextNode.TabIndex = 8;
+			// 
+			// m_roLabelDetails
+			// 
+			this.m_roLabelDetails.AutoSize = true;
+			this.m_roLabelDetails.Location = new System.Drawing.Point( 770, 210 );
+			this.m_roLabelDetails.Name = "m_roLabelDetails";
+			this.m_roLabelDetails.Size = new System.Drawing.Size( 39, 13 );
+			this.m_roLabelDetails.TabIndex = 9;
+			this.m_roLabelDetails.Text = "Details";
+			// 
+			// m_roTextDetails
+			// 
+			this.m_roTextDetails.Font = new System.Drawing.Font( System.Drawing.FontFamily.GenericMonospace, 8.25F );
+			this.m_roTextDetails.Location = new System.Drawing.Point( 770, 228 );
+			this.m_roTextDetails.Multiline = true;
+			this.m_roTextDetails.Name = "m_roTextDetails";
+			this.m_roTextDetails.ReadOnly = true;
+			this.m_roTextDetails.Size = new System.Drawing.Size( 350, 300 );
+			this.m_roTextDetails.TabIndex = 10;
+			// 
+			// CForm_Main
+			// 
+			this.AutoScaleDimensions = new System.Drawing.SizeF( 6F, 13F );
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			this.ClientSize = new System.Drawing.Size( 1132, 540 );
+			this.Controls.Add( this.m_roTextDetails );
+			this.Controls.Add( this.m_roLabelDetails );
+			this.Controls.Add( this.m_roTextNode );
+			this.Controls.Add( this.m_roLabelNode );
+			this.Controls.Add( this.m_roListCartridges );
+			this.Controls.Add( this.m_roLabelCartridges );
+			this.Controls.Add( this.m_roListDrives );
+			this.Controls.Add( this.m_roLabelDrives );
+			this.Controls.Add( this.m_roCheckForce );
+			this.Controls.Add( this.m_roButtRefresh );
+			this.Controls.Add( this.m_roButtConnect );
+			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
+			this.MaximizeBox = false;
+			this.Name = "CForm_Main";
+			this.Text = "LTFS Administration";
+			this.Load += new System.EventHandler( this.On_Load );
+			this.FormClosed += new System.Windows.Forms.FormClosedEventHandler( this.On_FormClosed );
+			this.ResumeLayout( false );
+			this.PerformLayout();
+		}
+
+		#endregion
+
+		private System.Windows.Forms.Button m_roButtConnect;
+		private System.Windows.Forms.Button m_roButtRefresh;
+		private System.Windows.Forms.CheckBox m_roCheckForce;
+		private System.Windows.Forms.Label m_roLabelDrives;
+		private System.Windows.Forms.ListView m_roListDrives;
+		private System.Windows.Forms.ColumnHeader m_roColDriveSerial;
+		private System.Windows.Forms.ColumnHeader m_roColDriveDevice;
+		private System.Windows.Forms.ColumnHeader m_roColDriveAddress;
+		private System.Windows.Forms.ColumnHeader m_roColDriveStatus;
+		private System.Windows.Forms.Label m_roLabelCartridges;
+		private System.Windows.Forms.ListView m_roListCartridges;
+		private System.Windows.Forms.ColumnHeader m_roColCartLabel;
+		private System.Windows.Forms.ColumnHeader m_roColCartLocation;
+		private System.Windows.Forms.ColumnHeader m_roColCartAddress;
+		private System.Windows.Forms.ColumnHeader m_roColCartCapacity;
+		private System.Windows.Forms.ColumnHeader m_roColCartRemaining;
+		private System.Windows.Forms.ColumnHeader m_roColCartPercentUsed;
+		private System.Windows.Forms.ColumnHeader m_roColCartStatus;
+		private System.Windows.Forms.Label m_roLabelNode;
+		private System.Windows.Forms.TextBox m_roTextNode;
+		private System.Windows.Forms.Label m_roLabelDetails;
+		private System.Windows.Forms.TextBox m_roTextDetails;
+	}
+}
