@@ -29,8 +29,7 @@ namespace LtfsGuiLeAdmin
 				switch (roCart.Status)
 				{
 					// "Warning" and "Critical" are kept here even though IsCapacityValid still
-					// treats them as having trusted capacity. Matching is exact, so "Not
-					// supported" from GetStatusString is not caught by the "Not Supported" case.
+					// treats them as having trusted capacity.
 					case "Warning":
 					case "Critical":				// Not tested - maybe error status
 					case "Invalid LTFS":			// Not tested - maybe error status

@@ -511,9 +511,7 @@ namespace LtfsGuiLeAdmin
 					break;
 
 				case EStatus.NonSupported:
-					// This text uses a lower-case "s" while the status switches in this file match
-					// "Not Supported", so the two do not compare equal.
-					ret = "Not supported";
+					ret = "Not Supported";
 					break;
 
 				case EStatus.Duplicated:

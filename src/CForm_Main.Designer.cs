@@ -20,6 +20,8 @@ namespace LtfsGuiLeAdmin
 			this.m_roButtConnect = new System.Windows.Forms.Button();
 			this.m_roButtRefresh = new System.Windows.Forms.Button();
 			this.m_roCheckForce = new System.Windows.Forms.CheckBox();
+			this.m_roLabelFilter = new System.Windows.Forms.Label();
+			this.m_roComboFilter = new System.Windows.Forms.ComboBox();
 			this.m_roLabelDrives = new System.Windows.Forms.Label();
 			this.m_roListDrives = new System.Windows.Forms.ListView();
 			this.m_roColDriveSerial = new System.Windows.Forms.ColumnHeader();
@@ -70,6 +72,25 @@ namespace LtfsGuiLeAdmin
 			this.m_roCheckForce.TabIndex = 2;
 			this.m_roCheckForce.Text = "Force library inventory";
 			this.m_roCheckForce.UseVisualStyleBackColor = true;
+			// 
+			// m_roLabelFilter
+			// 
+			this.m_roLabelFilter.AutoSize = true;
+			this.m_roLabelFilter.Location = new System.Drawing.Point( 400, 17 );
+			this.m_roLabelFilter.Name = "m_roLabelFilter";
+			this.m_roLabelFilter.Size = new System.Drawing.Size( 32, 13 );
+			this.m_roLabelFilter.TabIndex = 11;
+			this.m_roLabelFilter.Text = "Filter:";
+			// 
+			// m_roComboFilter
+			// 
+			this.m_roComboFilter.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.m_roComboFilter.FormattingEnabled = true;
+			this.m_roComboFilter.Location = new System.Drawing.Point( 440, 14 );
+			this.m_roComboFilter.Name = "m_roComboFilter";
+			this.m_roComboFilter.Size = new System.Drawing.Size( 212, 21 );
+			this.m_roComboFilter.TabIndex = 12;
+			this.m_roComboFilter.SelectedIndexChanged += new System.EventHandler( this.On_ComboFilter_SelectedIndexChanged );
 			// 
 			// m_roLabelDrives
 			// 
@@ -145,6 +166,7 @@ namespace LtfsGuiLeAdmin
 			this.m_roListCartridges.UseCompatibleStateImageBehavior = false;
 			this.m_roListCartridges.View = System.Windows.Forms.View.Details;
 			this.m_roListCartridges.SelectedIndexChanged += new System.EventHandler( this.On_ListCartridges_SelectedIndexChanged );
+			this.m_roListCartridges.ColumnClick += new System.Windows.Forms.ColumnClickEventHandler( this.On_ListCartridges_ColumnClick );
 			// 
 			// m_roColCartLabel
 			// 
@@ -232,6 +254,8 @@ namespace LtfsGuiLeAdmin
 			this.Controls.Add( this.m_roLabelCartridges );
 			this.Controls.Add( this.m_roListDrives );
 			this.Controls.Add( this.m_roLabelDrives );
+			this.Controls.Add( this.m_roComboFilter );
+			this.Controls.Add( this.m_roLabelFilter );
 			this.Controls.Add( this.m_roCheckForce );
 			this.Controls.Add( this.m_roButtRefresh );
 			this.Controls.Add( this.m_roButtConnect );
@@ -250,6 +274,8 @@ namespace LtfsGuiLeAdmin
 		private System.Windows.Forms.Button m_roButtConnect;
 		private System.Windows.Forms.Button m_roButtRefresh;
 		private System.Windows.Forms.CheckBox m_roCheckForce;
+		private System.Windows.Forms.Label m_roLabelFilter;
+		internal System.Windows.Forms.ComboBox m_roComboFilter;
 		private System.Windows.Forms.Label m_roLabelDrives;
 		private System.Windows.Forms.ListView m_roListDrives;
 		private System.Windows.Forms.ColumnHeader m_roColDriveSerial;
@@ -257,7 +283,7 @@ namespace LtfsGuiLeAdmin
 		private System.Windows.Forms.ColumnHeader m_roColDriveAddress;
 		private System.Windows.Forms.ColumnHeader m_roColDriveStatus;
 		private System.Windows.Forms.Label m_roLabelCartridges;
-		private System.Windows.Forms.ListView m_roListCartridges;
+		internal System.Windows.Forms.ListView m_roListCartridges;
 		private System.Windows.Forms.ColumnHeader m_roColCartLabel;
 		private System.Windows.Forms.ColumnHeader m_roColCartLocation;
 		private System.Windows.Forms.ColumnHeader m_roColCartAddress;

@@ -14,6 +14,12 @@ namespace LtfsGuiLeAdmin
 		private CAdminServer m_roAdminServer;
 		private bool m_isConnected = false;
 
+		private CCartridgeFilter m_roCartFilter = new CCartFilterNone();
+		private CCartFilterDetailed m_roDetailedFilter = new CCartFilterDetailed();
+		private CCartridge.EProperty m_eSortKey = CCartridge.EProperty.Label;
+		// 1: ascending, -1: descending
+		private int m_nSortOrder = 1;
+
 		#endregion
 
 		#region Constructor
@@ -24,6 +30,12 @@ namespace LtfsGuiLeAdmin
 		public CForm_Main( CAdminServer roAdminServer )
 		{
 			InitializeComponent();
+
+			// The last entry stands for the detailed filter that its dialog edits.
+			m_roComboFilter.Items.AddRange( new object[] { m_roCartFilter, new CCartFilterAvailable(), new CCartFilterUnavailable(),
+			                                               new CCartFilterFailed(), new CCartFilterNonLtfs(), new CCartFilterDrive(),
+			                                               new CCartFilterIEslot(), new CCartFilterDetailed() } );
+			m_roComboFilter.SelectedIndex = 0;
 
 			m_roAdminServer = roAdminServer;
 			UpdateServerDisplay();
@@ -166,11 +178,17 @@ namespace LtfsGuiLeAdmin
 			ShowInventoryError( "cartridge", roArgs.Error );
 		}
 
+		/// <summary>
+		/// Shows the cartridges that pass the current filter, in the current sort order.
+		/// </summary>
 		private void FillCartridgeList()
 		{
+			List<CCartridge> roCartList = new List<CCartridge>( m_roCartFilter.Filter( m_roAdminServer.CartridgeInventory ) );
+			roCartList.Sort( ( roA, roB ) => m_nSortOrder * CCartridge.Compare( roA, roB, m_eSortKey ) );
+
 			m_roListCartridges.BeginUpdate();
 			m_roListCartridges.Items.Clear();
-			foreach( CCartridge roCart in m_roAdminServer.CartridgeInventory )
+			foreach( CCartridge roCart in roCartList )
 			{
 				ListViewItem roItem = new ListViewItem( new string[] { roCart.DisplayLabel, roCart.DisplayLocation,
 				                                                       roCart.SlotAddress.ToString(), roCart.DisplayCapacity,
@@ -180,6 +198,45 @@ namespace LtfsGuiLeAdmin
 				m_roListCartridges.Items.Add( roItem );
 			}
 			m_roListCartridges.EndUpdate();
+		}
+
+		/// <summary>
+		/// The columns stand in the order of CCartridge.EProperty; a second click reverses the order.
+		/// </summary>
+		private void On_ListCartridges_ColumnClick( object sender, ColumnClickEventArgs e )
+		{
+			CCartridge.EProperty eKey = (CCartridge.EProperty)e.Column;
+			m_nSortOrder = ( eKey == m_eSortKey ) ? -m_nSortOrder : 1;
+			m_eSortKey = eKey;
+			FillCartridgeList();
+		}
+
+		private void On_ComboFilter_SelectedIndexChanged( object sender, EventArgs e )
+		{
+			if( m_roComboFilter.SelectedItem is CCartFilterDetailed )
+			{
+				CForm_SetCartFilter roForm = new CForm_SetCartFilter( m_roDetailedFilter );
+				DialogResult eResult = roForm.ShowDialog( this );
+				roForm.Dispose();
+
+				if( eResult != DialogResult.OK )
+				{
+					// Back to the filter in force before
+					m_roComboFilter.SelectedItem = m_roCartFilter;
+					return;
+				}
+				m_roDetailedFilter = roForm.NewFilter;
+				m_roCartFilter = m_roDetailedFilter;
+			}
+			else
+			{
+				m_roCartFilter = (CCartridgeFilter)m_roComboFilter.SelectedItem;
+			}
+
+			if( m_roAdminServer != null )
+			{
+				FillCartridgeList();
+			}
 		}
 
 		private void ShowInventoryError( string strWhat, Exception roExc )

@@ -30,6 +30,11 @@ namespace LtfsGuiLeAdmin.Tests
 
         public CAdminServer AdminServer { get; private set; }
 
+        public ushort Port
+        {
+            get { return (ushort)m_roServer.Port; }
+        }
+
         /// <summary>
         /// Starts an async command of CAdminServer as the main window does and waits for its
         /// completion callback. Without a UI thread the callbacks run on the thread pool.
