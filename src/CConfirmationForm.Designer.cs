@@ -49,7 +49,7 @@ namespace LtfsGuiLeAdmin
             // m_roStatusLabel
             // 
             this.m_roStatusLabel.BackColor = System.Drawing.SystemColors.Control;
-            this.m_roStatusLabel.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.m_roConfirmationFormStateBindingSource, "StatusLines", true));
+            this.m_roStatusLabel.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.m_roConfirmationFormStateBindingSource, "StatusField", true));
             resources.ApplyResources(this.m_roStatusLabel, "m_roStatusLabel");
             this.m_roStatusLabel.Name = "m_roStatusLabel";
             // 

@@ -37,6 +37,12 @@ namespace LtfsGuiLeAdmin
 			this.m_roColCartRemaining = new System.Windows.Forms.ColumnHeader();
 			this.m_roColCartPercentUsed = new System.Windows.Forms.ColumnHeader();
 			this.m_roColCartStatus = new System.Windows.Forms.ColumnHeader();
+			this.m_roButtAddDrive = new System.Windows.Forms.Button();
+			this.m_roButtRemoveDrive = new System.Windows.Forms.Button();
+			this.m_roButtAddCart = new System.Windows.Forms.Button();
+			this.m_roButtRemoveCart = new System.Windows.Forms.Button();
+			this.m_roButtImportCart = new System.Windows.Forms.Button();
+			this.m_roButtExportCart = new System.Windows.Forms.Button();
 			this.m_roLabelNode = new System.Windows.Forms.Label();
 			this.m_roTextNode = new System.Windows.Forms.TextBox();
 			this.m_roLabelDetails = new System.Windows.Forms.Label();
@@ -203,6 +209,72 @@ namespace LtfsGuiLeAdmin
 			this.m_roColCartStatus.Text = "Status";
 			this.m_roColCartStatus.Width = 120;
 			// 
+			// m_roButtAddDrive
+			// 
+			this.m_roButtAddDrive.Enabled = false;
+			this.m_roButtAddDrive.Location = new System.Drawing.Point( 660, 66 );
+			this.m_roButtAddDrive.Name = "m_roButtAddDrive";
+			this.m_roButtAddDrive.Size = new System.Drawing.Size( 100, 25 );
+			this.m_roButtAddDrive.TabIndex = 13;
+			this.m_roButtAddDrive.Text = "Add Drive";
+			this.m_roButtAddDrive.UseVisualStyleBackColor = true;
+			this.m_roButtAddDrive.Click += new System.EventHandler( this.On_ButtAddDrive_Click );
+			// 
+			// m_roButtRemoveDrive
+			// 
+			this.m_roButtRemoveDrive.Enabled = false;
+			this.m_roButtRemoveDrive.Location = new System.Drawing.Point( 660, 96 );
+			this.m_roButtRemoveDrive.Name = "m_roButtRemoveDrive";
+			this.m_roButtRemoveDrive.Size = new System.Drawing.Size( 100, 25 );
+			this.m_roButtRemoveDrive.TabIndex = 14;
+			this.m_roButtRemoveDrive.Text = "Remove Drive";
+			this.m_roButtRemoveDrive.UseVisualStyleBackColor = true;
+			this.m_roButtRemoveDrive.Click += new System.EventHandler( this.On_ButtRemoveDrive_Click );
+			// 
+			// m_roButtAddCart
+			// 
+			this.m_roButtAddCart.Enabled = false;
+			this.m_roButtAddCart.Location = new System.Drawing.Point( 660, 228 );
+			this.m_roButtAddCart.Name = "m_roButtAddCart";
+			this.m_roButtAddCart.Size = new System.Drawing.Size( 100, 25 );
+			this.m_roButtAddCart.TabIndex = 15;
+			this.m_roButtAddCart.Text = "Add";
+			this.m_roButtAddCart.UseVisualStyleBackColor = true;
+			this.m_roButtAddCart.Click += new System.EventHandler( this.On_ButtAddCart_Click );
+			// 
+			// m_roButtRemoveCart
+			// 
+			this.m_roButtRemoveCart.Enabled = false;
+			this.m_roButtRemoveCart.Location = new System.Drawing.Point( 660, 258 );
+			this.m_roButtRemoveCart.Name = "m_roButtRemoveCart";
+			this.m_roButtRemoveCart.Size = new System.Drawing.Size( 100, 25 );
+			this.m_roButtRemoveCart.TabIndex = 16;
+			this.m_roButtRemoveCart.Text = "Remove";
+			this.m_roButtRemoveCart.UseVisualStyleBackColor = true;
+			this.m_roButtRemoveCart.Click += new System.EventHandler( this.On_ButtRemoveCart_Click );
+			// 
+			// m_roButtImportCart
+			// 
+			this.m_roButtImportCart.Enabled = false;
+			this.m_roButtImportCart.Location = new System.Drawing.Point( 660, 288 );
+			this.m_roButtImportCart.Name = "m_roButtImportCart";
+			this.m_roButtImportCart.Size = new System.Drawing.Size( 100, 25 );
+			this.m_roButtImportCart.TabIndex = 17;
+			this.m_roButtImportCart.Text = "Import";
+			this.m_roButtImportCart.UseVisualStyleBackColor = true;
+			this.m_roButtImportCart.Click += new System.EventHandler( this.On_ButtImportCart_Click );
+			// 
+			// m_roButtExportCart
+			// 
+			this.m_roButtExportCart.Enabled = false;
+			this.m_roButtExportCart.Location = new System.Drawing.Point( 660, 318 );
+			this.m_roButtExportCart.Name = "m_roButtExportCart";
+			this.m_roButtExportCart.Size = new System.Drawing.Size( 100, 25 );
+			this.m_roButtExportCart.TabIndex = 18;
+			this.m_roButtExportCart.Text = "Export";
+			this.m_roButtExportCart.UseVisualStyleBackColor = true;
+			this.m_roButtExportCart.Click += new System.EventHandler( this.On_ButtExportCart_Click );
+			// 
 			// m_roLabelNode
 			// 
 			this.m_roLabelNode.AutoSize = true;
@@ -250,6 +322,12 @@ namespace LtfsGuiLeAdmin
 			this.Controls.Add( this.m_roLabelDetails );
 			this.Controls.Add( this.m_roTextNode );
 			this.Controls.Add( this.m_roLabelNode );
+			this.Controls.Add( this.m_roButtAddDrive );
+			this.Controls.Add( this.m_roButtRemoveDrive );
+			this.Controls.Add( this.m_roButtAddCart );
+			this.Controls.Add( this.m_roButtRemoveCart );
+			this.Controls.Add( this.m_roButtImportCart );
+			this.Controls.Add( this.m_roButtExportCart );
 			this.Controls.Add( this.m_roListCartridges );
 			this.Controls.Add( this.m_roLabelCartridges );
 			this.Controls.Add( this.m_roListDrives );
@@ -291,6 +369,12 @@ namespace LtfsGuiLeAdmin
 		private System.Windows.Forms.ColumnHeader m_roColCartRemaining;
 		private System.Windows.Forms.ColumnHeader m_roColCartPercentUsed;
 		private System.Windows.Forms.ColumnHeader m_roColCartStatus;
+		private System.Windows.Forms.Button m_roButtAddDrive;
+		private System.Windows.Forms.Button m_roButtRemoveDrive;
+		private System.Windows.Forms.Button m_roButtAddCart;
+		private System.Windows.Forms.Button m_roButtRemoveCart;
+		private System.Windows.Forms.Button m_roButtImportCart;
+		private System.Windows.Forms.Button m_roButtExportCart;
 		private System.Windows.Forms.Label m_roLabelNode;
 		private System.Windows.Forms.TextBox m_roTextNode;
 		private System.Windows.Forms.Label m_roLabelDetails;

@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace LtfsGuiLeAdmin
@@ -163,6 +165,7 @@ namespace LtfsGuiLeAdmin
 				roItem.Tag = roDrive;
 				m_roListDrives.Items.Add( roItem );
 			}
+			UpdateCommandButtons();
 			ShowInventoryError( "drive", roArgs.Error );
 
 			// The server drops its completed callbacks after this one returns, so the next
@@ -198,6 +201,7 @@ namespace LtfsGuiLeAdmin
 				m_roListCartridges.Items.Add( roItem );
 			}
 			m_roListCartridges.EndUpdate();
+			UpdateCommandButtons();
 		}
 
 		/// <summary>
@@ -254,6 +258,7 @@ namespace LtfsGuiLeAdmin
 			{
 				m_roTextDetails.Text = m_roListDrives.SelectedItems[ 0 ].Tag.ToString();
 			}
+			UpdateCommandButtons();
 		}
 
 		private void On_ListCartridges_SelectedIndexChanged( object sender, EventArgs e )
@@ -262,6 +267,139 @@ namespace LtfsGuiLeAdmin
 			{
 				m_roTextDetails.Text = m_roListCartridges.SelectedItems[ 0 ].Tag.ToString();
 			}
+			UpdateCommandButtons();
+		}
+
+		#endregion
+
+		#region Commands
+
+		private delegate CAdminCmdBase DStartAdminCmd( CAdminServer.CAsyncCallbacks roAsyncCallbacks );
+
+		private List<CDrive> GetSelectedDrives()
+		{
+			return m_roListDrives.SelectedItems.Cast<ListViewItem>().Select( roItem => (CDrive)roItem.Tag ).ToList();
+		}
+
+		private List<CCartridge> GetSelectedCartridges()
+		{
+			return m_roListCartridges.SelectedItems.Cast<ListViewItem>().Select( roItem => (CCartridge)roItem.Tag ).ToList();
+		}
+
+		private void UpdateCommandButtons()
+		{
+			List<CCartridge> roCartList = GetSelectedCartridges();
+
+			m_roButtAddDrive.Enabled = m_roButtRemoveDrive.Enabled = ( m_roListDrives.SelectedItems.Count > 0 );
+			m_roButtAddCart.Enabled = m_roButtImportCart.Enabled = m_roButtExportCart.Enabled = ( roCartList.Count > 0 );
+			m_roButtRemoveCart.Enabled = ( roCartList.Count > 0 ) && roCartList.All( roCart => roCart.IsRemoveAllowed );
+		}
+
+		/// <summary>
+		/// Asks first, shows the wait form while the command runs, then its outcome, and refreshes the lists.
+		/// </summary>
+		private void RunAdminCmd( string strTitle, string strMessage, string strItems, Icon roIcon, DStartAdminCmd dlgStart )
+		{
+			CConfirmationForm roConfirmationForm = new CConfirmationForm( new CConfirmationFormState( strTitle, strMessage, strItems, roIcon ) );
+			DialogResult eResult = roConfirmationForm.ShowDialog( this );
+			roConfirmationForm.Dispose();
+
+			if( eResult == DialogResult.OK )
+			{
+				Exception roExc;
+				CAdminCmdBase roAdminCmd = WaitForAdminCmd( strTitle, strItems, dlgStart, out roExc );
+				ShowCompletion( strTitle, roAdminCmd, roExc );
+				RefreshInventory();
+			}
+		}
+
+		/// <summary>
+		/// Starts the command and shows the wait form until its completion callback closes it.
+		/// </summary>
+		/// <param name="roExc">What the command threw, else null</param>
+		private CAdminCmdBase WaitForAdminCmd( string strTitle, string strItems, DStartAdminCmd dlgStart, out Exception roExc )
+		{
+			CWaitForm roWaitForm = new CWaitForm( new CWaitFormState( strTitle, "Please wait...", strItems ) );
+			CAdminServer.CAsyncCompletedArgs roCompletedArgs = null;
+
+			// The completion is posted to this thread, so it arrives within the wait form's ShowDialog.
+			CAdminCmdBase roAdminCmd = dlgStart( new CAdminServer.CAsyncCallbacks( ( roSender, roArgs ) =>
+			{
+				roCompletedArgs = roArgs;
+				roWaitForm.Close();
+			} ) );
+			roWaitForm.ShowDialog( this );
+			roWaitForm.Dispose();
+
+			roExc = roCompletedArgs.Error;
+			return roAdminCmd;
+		}
+
+		/// <summary>
+		/// Shows the command's Status, Message and Output lines, or what it threw.
+		/// </summary>
+		private void ShowCompletion( string strTitle, CAdminCmdBase roAdminCmd, Exception roExc )
+		{
+			CCompletionFormState roState;
+			if( roExc != null )
+			{
+				roState = new CCompletionFormState( strTitle, "The command failed", SystemIcons.Error, new string[] { roExc.Message }, "OK" );
+			}
+			else
+			{
+				List<string> roLines = new List<string>();
+				roLines.Add( "Status: " + roAdminCmd.Status );
+				roLines.AddRange( ( roAdminCmd.Output ?? "" ).Replace( "\r", "" ).Split( '\n' ) );
+				roState = new CCompletionFormState( strTitle, roAdminCmd.Message,
+				                                    ( roAdminCmd.Status == "success" ) ? SystemIcons.Information : SystemIcons.Error,
+				                                    roLines.ToArray(), "OK" );
+			}
+
+			CCompletionForm roCompletionForm = new CCompletionForm( roState );
+			roCompletionForm.ShowDialog( this );
+			roCompletionForm.Dispose();
+		}
+
+		private void On_ButtAddDrive_Click( object sender, EventArgs e )
+		{
+			List<CDrive> roDriveList = GetSelectedDrives();
+			RunAdminCmd( "Add Drive", "Add the selected drives?", CDrive.GetSerialCsv( roDriveList ), SystemIcons.Question,
+			             roCb => m_roAdminServer.AddDriveAsync( roCb, roDriveList ) );
+		}
+
+		private void On_ButtRemoveDrive_Click( object sender, EventArgs e )
+		{
+			List<CDrive> roDriveList = GetSelectedDrives();
+			RunAdminCmd( "Remove Drive", "Remove the selected drives?", CDrive.GetSerialCsv( roDriveList ), SystemIcons.Warning,
+			             roCb => m_roAdminServer.RemoveDriveAsync( roCb, roDriveList ) );
+		}
+
+		private void On_ButtAddCart_Click( object sender, EventArgs e )
+		{
+			List<CCartridge> roCartList = GetSelectedCartridges();
+			RunAdminCmd( "Add Cartridge", "Add the selected cartridges?", CCartridge.GetLabelCsv( roCartList ), SystemIcons.Question,
+			             roCb => m_roAdminServer.AddCartridgeAsync( roCb, roCartList ) );
+		}
+
+		private void On_ButtRemoveCart_Click( object sender, EventArgs e )
+		{
+			List<CCartridge> roCartList = GetSelectedCartridges();
+			RunAdminCmd( "Remove Cartridge", "Remove the selected cartridges?", CCartridge.GetLabelCsv( roCartList ), SystemIcons.Warning,
+			             roCb => m_roAdminServer.RemoveCartridgeAsync( roCb, roCartList ) );
+		}
+
+		private void On_ButtImportCart_Click( object sender, EventArgs e )
+		{
+			List<CCartridge> roCartList = GetSelectedCartridges();
+			RunAdminCmd( "Import Cartridge", "Import the selected cartridges?", CCartridge.GetLabelCsv( roCartList ), SystemIcons.Question,
+			             roCb => m_roAdminServer.ImportCartridgeAsync( roCb, roCartList ) );
+		}
+
+		private void On_ButtExportCart_Click( object sender, EventArgs e )
+		{
+			List<CCartridge> roCartList = GetSelectedCartridges();
+			RunAdminCmd( "Export Cartridge", "Export the selected cartridges?", CCartridge.GetLabelCsv( roCartList ),
+			             SystemIcons.Warning, roCb => m_roAdminServer.ExportCartridgeAsync( roCb, roCartList ) );
 		}
 
 		#endregion

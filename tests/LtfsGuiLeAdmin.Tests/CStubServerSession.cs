@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Concurrent;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using LtfsAdminServerStub;
 using LtfsGuiLeAdmin;
@@ -36,25 +38,69 @@ namespace LtfsGuiLeAdmin.Tests
         }
 
         /// <summary>
-        /// Starts an async command of CAdminServer as the main window does and waits for its
-        /// completion callback. Without a UI thread the callbacks run on the thread pool.
+        /// Posts of the commands go to a queue that the test's thread runs, as a UI thread does.
+        /// </summary>
+        private sealed class CQueueContext : SynchronizationContext
+        {
+            public readonly BlockingCollection<Action> Queue = new BlockingCollection<Action>();
+
+            public override void Post(SendOrPostCallback dlgCallback, object roState)
+            {
+                Queue.Add(() => dlgCallback(roState));
+            }
+        }
+
+        /// <summary>
+        /// Starts an async command of CAdminServer as the main window does and runs the posts
+        /// until its completion callback has run.
         /// </summary>
         public CAdminServer.CAsyncCompletedArgs Run(Action<CAdminServer.CAsyncCallbacks> dlgStart)
         {
             CAdminServer.CAsyncCompletedArgs roResult = null;
-            ManualResetEvent roDone = new ManualResetEvent(false);
+            CQueueContext roContext = new CQueueContext();
             SynchronizationContext roSaved = SynchronizationContext.Current;
-            SynchronizationContext.SetSynchronizationContext(null);
+            SynchronizationContext.SetSynchronizationContext(roContext);
             try
             {
-                dlgStart(new CAdminServer.CAsyncCallbacks((roSender, roArgs) => { roResult = roArgs; roDone.Set(); }));
+                dlgStart(new CAdminServer.CAsyncCallbacks((roSender, roArgs) => roResult = roArgs));
             }
             finally
             {
                 SynchronizationContext.SetSynchronizationContext(roSaved);
             }
-            Assert.True(roDone.WaitOne(10000), "the command did not complete");
+
+            Action dlgPost;
+            while (roResult == null)
+            {
+                Assert.True(roContext.Queue.TryTake(out dlgPost, 10000), "the command did not complete");
+                dlgPost();
+            }
             return roResult;
+        }
+
+        /// <summary>
+        /// Runs a command that must not throw, and returns it for its Status, Message and Output.
+        /// </summary>
+        public CAdminCmdBase Command(Func<CAdminServer.CAsyncCallbacks, CAdminCmdBase> dlgStart)
+        {
+            CAdminCmdBase roAdminCmd = null;
+            Assert.Null(Run(roCb => roAdminCmd = dlgStart(roCb)).Error);
+            return roAdminCmd;
+        }
+
+        /// <summary>
+        /// The cartridge as a new inventory lists it.
+        /// </summary>
+        public CCartridge Cartridge(string strLabel)
+        {
+            Run(roCb => AdminServer.RefreshCartridgeInventoryAsync(roCb));
+            return AdminServer.CartridgeInventory.Single(roCart => roCart.Label == strLabel);
+        }
+
+        public CDrive Drive(string strSerial)
+        {
+            Run(roCb => AdminServer.RefreshDriveInventoryAsync(roCb));
+            return AdminServer.DriveInventory.Single(roDrive => roDrive.Serial == strSerial);
         }
 
         public void Dispose()
