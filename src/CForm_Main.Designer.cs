@@ -43,6 +43,10 @@ namespace LtfsGuiLeAdmin
 			this.m_roButtRemoveCart = new System.Windows.Forms.Button();
 			this.m_roButtImportCart = new System.Windows.Forms.Button();
 			this.m_roButtExportCart = new System.Windows.Forms.Button();
+			this.m_roButtFormatCart = new System.Windows.Forms.Button();
+			this.m_roButtUnformatCart = new System.Windows.Forms.Button();
+			this.m_roButtCheckCart = new System.Windows.Forms.Button();
+			this.m_roButtRollbackCart = new System.Windows.Forms.Button();
 			this.m_roLabelNode = new System.Windows.Forms.Label();
 			this.m_roTextNode = new System.Windows.Forms.TextBox();
 			this.m_roLabelDetails = new System.Windows.Forms.Label();
@@ -275,6 +279,50 @@ namespace LtfsGuiLeAdmin
 			this.m_roButtExportCart.UseVisualStyleBackColor = true;
 			this.m_roButtExportCart.Click += new System.EventHandler( this.On_ButtExportCart_Click );
 			// 
+			// m_roButtFormatCart
+			// 
+			this.m_roButtFormatCart.Enabled = false;
+			this.m_roButtFormatCart.Location = new System.Drawing.Point( 660, 358 );
+			this.m_roButtFormatCart.Name = "m_roButtFormatCart";
+			this.m_roButtFormatCart.Size = new System.Drawing.Size( 100, 25 );
+			this.m_roButtFormatCart.TabIndex = 19;
+			this.m_roButtFormatCart.Text = "Format...";
+			this.m_roButtFormatCart.UseVisualStyleBackColor = true;
+			this.m_roButtFormatCart.Click += new System.EventHandler( this.On_ButtFormatCart_Click );
+			// 
+			// m_roButtUnformatCart
+			// 
+			this.m_roButtUnformatCart.Enabled = false;
+			this.m_roButtUnformatCart.Location = new System.Drawing.Point( 660, 388 );
+			this.m_roButtUnformatCart.Name = "m_roButtUnformatCart";
+			this.m_roButtUnformatCart.Size = new System.Drawing.Size( 100, 25 );
+			this.m_roButtUnformatCart.TabIndex = 20;
+			this.m_roButtUnformatCart.Text = "Unformat...";
+			this.m_roButtUnformatCart.UseVisualStyleBackColor = true;
+			this.m_roButtUnformatCart.Click += new System.EventHandler( this.On_ButtUnformatCart_Click );
+			// 
+			// m_roButtCheckCart
+			// 
+			this.m_roButtCheckCart.Enabled = false;
+			this.m_roButtCheckCart.Location = new System.Drawing.Point( 660, 418 );
+			this.m_roButtCheckCart.Name = "m_roButtCheckCart";
+			this.m_roButtCheckCart.Size = new System.Drawing.Size( 100, 25 );
+			this.m_roButtCheckCart.TabIndex = 21;
+			this.m_roButtCheckCart.Text = "Check...";
+			this.m_roButtCheckCart.UseVisualStyleBackColor = true;
+			this.m_roButtCheckCart.Click += new System.EventHandler( this.On_ButtCheckCart_Click );
+			// 
+			// m_roButtRollbackCart
+			// 
+			this.m_roButtRollbackCart.Enabled = false;
+			this.m_roButtRollbackCart.Location = new System.Drawing.Point( 660, 448 );
+			this.m_roButtRollbackCart.Name = "m_roButtRollbackCart";
+			this.m_roButtRollbackCart.Size = new System.Drawing.Size( 100, 25 );
+			this.m_roButtRollbackCart.TabIndex = 22;
+			this.m_roButtRollbackCart.Text = "Roll Back...";
+			this.m_roButtRollbackCart.UseVisualStyleBackColor = true;
+			this.m_roButtRollbackCart.Click += new System.EventHandler( this.On_ButtRollbackCart_Click );
+			// 
 			// m_roLabelNode
 			// 
 			this.m_roLabelNode.AutoSize = true;
@@ -322,6 +370,10 @@ namespace LtfsGuiLeAdmin
 			this.Controls.Add( this.m_roLabelDetails );
 			this.Controls.Add( this.m_roTextNode );
 			this.Controls.Add( this.m_roLabelNode );
+			this.Controls.Add( this.m_roButtFormatCart );
+			this.Controls.Add( this.m_roButtUnformatCart );
+			this.Controls.Add( this.m_roButtCheckCart );
+			this.Controls.Add( this.m_roButtRollbackCart );
 			this.Controls.Add( this.m_roButtAddDrive );
 			this.Controls.Add( this.m_roButtRemoveDrive );
 			this.Controls.Add( this.m_roButtAddCart );
@@ -375,6 +427,10 @@ namespace LtfsGuiLeAdmin
 		private System.Windows.Forms.Button m_roButtRemoveCart;
 		private System.Windows.Forms.Button m_roButtImportCart;
 		private System.Windows.Forms.Button m_roButtExportCart;
+		private System.Windows.Forms.Button m_roButtFormatCart;
+		private System.Windows.Forms.Button m_roButtUnformatCart;
+		private System.Windows.Forms.Button m_roButtCheckCart;
+		private System.Windows.Forms.Button m_roButtRollbackCart;
 		private System.Windows.Forms.Label m_roLabelNode;
 		private System.Windows.Forms.TextBox m_roTextNode;
 		private System.Windows.Forms.Label m_roLabelDetails;

@@ -64,10 +64,7 @@ namespace LtfsGuiLeAdmin
 			// The dialog edits its server as the user types, so it gets a copy.
 			CAdminServer roAdminServer = ( m_roAdminServer == null ) ? new CAdminServer() : new CAdminServer( m_roAdminServer );
 			CForm_GetAdminServer roForm = new CForm_GetAdminServer( roAdminServer );
-			DialogResult eResult = roForm.ShowDialog( this );
-			roForm.Dispose();
-
-			if( eResult == DialogResult.OK )
+			if( IsDialogAccepted( roForm ) )
 			{
 				ConnectAdminServer( roAdminServer );
 			}
@@ -220,10 +217,7 @@ namespace LtfsGuiLeAdmin
 			if( m_roComboFilter.SelectedItem is CCartFilterDetailed )
 			{
 				CForm_SetCartFilter roForm = new CForm_SetCartFilter( m_roDetailedFilter );
-				DialogResult eResult = roForm.ShowDialog( this );
-				roForm.Dispose();
-
-				if( eResult != DialogResult.OK )
+				if( !IsDialogAccepted( roForm ) )
 				{
 					// Back to the filter in force before
 					m_roComboFilter.SelectedItem = m_roCartFilter;
@@ -276,6 +270,16 @@ namespace LtfsGuiLeAdmin
 
 		private delegate CAdminCmdBase DStartAdminCmd( CAdminServer.CAsyncCallbacks roAsyncCallbacks );
 
+		/// <summary>
+		/// Shows a dialog and disposes of it; true when the user pressed OK.
+		/// </summary>
+		private bool IsDialogAccepted( Form roForm )
+		{
+			DialogResult eResult = roForm.ShowDialog( this );
+			roForm.Dispose();
+			return ( eResult == DialogResult.OK );
+		}
+
 		private List<CDrive> GetSelectedDrives()
 		{
 			return m_roListDrives.SelectedItems.Cast<ListViewItem>().Select( roItem => (CDrive)roItem.Tag ).ToList();
@@ -293,6 +297,9 @@ namespace LtfsGuiLeAdmin
 			m_roButtAddDrive.Enabled = m_roButtRemoveDrive.Enabled = ( m_roListDrives.SelectedItems.Count > 0 );
 			m_roButtAddCart.Enabled = m_roButtImportCart.Enabled = m_roButtExportCart.Enabled = ( roCartList.Count > 0 );
 			m_roButtRemoveCart.Enabled = ( roCartList.Count > 0 ) && roCartList.All( roCart => roCart.IsRemoveAllowed );
+			// These commands work on one cartridge.
+			m_roButtFormatCart.Enabled = m_roButtUnformatCart.Enabled = m_roButtCheckCart.Enabled
+				= m_roButtRollbackCart.Enabled = ( roCartList.Count == 1 );
 		}
 
 		/// <summary>
@@ -301,10 +308,7 @@ namespace LtfsGuiLeAdmin
 		private void RunAdminCmd( string strTitle, string strMessage, string strItems, Icon roIcon, DStartAdminCmd dlgStart )
 		{
 			CConfirmationForm roConfirmationForm = new CConfirmationForm( new CConfirmationFormState( strTitle, strMessage, strItems, roIcon ) );
-			DialogResult eResult = roConfirmationForm.ShowDialog( this );
-			roConfirmationForm.Dispose();
-
-			if( eResult == DialogResult.OK )
+			if( IsDialogAccepted( roConfirmationForm ) )
 			{
 				Exception roExc;
 				CAdminCmdBase roAdminCmd = WaitForAdminCmd( strTitle, strItems, dlgStart, out roExc );
@@ -400,6 +404,71 @@ namespace LtfsGuiLeAdmin
 			List<CCartridge> roCartList = GetSelectedCartridges();
 			RunAdminCmd( "Export Cartridge", "Export the selected cartridges?", CCartridge.GetLabelCsv( roCartList ),
 			             SystemIcons.Warning, roCb => m_roAdminServer.ExportCartridgeAsync( roCb, roCartList ) );
+		}
+
+		private void On_ButtFormatCart_Click( object sender, EventArgs e )
+		{
+			List<CCartridge> roCartList = GetSelectedCartridges();
+			CForm_FormatOptions roForm = new CForm_FormatOptions();
+			if( IsDialogAccepted( roForm ) )
+			{
+				RunAdminCmd( "Format Cartridge", "Format the selected cartridge?", CCartridge.GetLabelCsv( roCartList ), SystemIcons.Warning,
+				             roCb => m_roAdminServer.FormatCartridgeAsync( roCb, roCartList, roForm.Options ) );
+			}
+		}
+
+		private void On_ButtUnformatCart_Click( object sender, EventArgs e )
+		{
+			List<CCartridge> roCartList = GetSelectedCartridges();
+			CForm_UnformatOptions roForm = new CForm_UnformatOptions();
+			if( IsDialogAccepted( roForm ) )
+			{
+				RunAdminCmd( "Unformat Cartridge", "Unformat the selected cartridge?", CCartridge.GetLabelCsv( roCartList ), SystemIcons.Warning,
+				             roCb => m_roAdminServer.UnformatCartridgeAsync( roCb, roCartList, roForm.Options ) );
+			}
+		}
+
+		private void On_ButtCheckCart_Click( object sender, EventArgs e )
+		{
+			List<CCartridge> roCartList = GetSelectedCartridges();
+			CForm_CheckOptions roForm = new CForm_CheckOptions();
+			if( IsDialogAccepted( roForm ) )
+			{
+				RunAdminCmd( "Check Cartridge", "Check the selected cartridge?", CCartridge.GetLabelCsv( roCartList ), SystemIcons.Question,
+				             roCb => m_roAdminServer.CheckCartridgeAsync( roCb, roCartList, roForm.Options ) );
+			}
+		}
+
+		/// <summary>
+		/// Lists the rollback points first; CAdminServer keeps them in the cartridge for the options dialog.
+		/// </summary>
+		private void On_ButtRollbackCart_Click( object sender, EventArgs e )
+		{
+			const string strTitle = "Roll Back Cartridge";
+			List<CCartridge> roCartList = GetSelectedCartridges();
+			Exception roExc;
+			CAdminCmdBase roListCmd = WaitForAdminCmd( strTitle, CCartridge.GetLabelCsv( roCartList ),
+			                                           roCb => m_roAdminServer.ListRollbackPointsAsync( roCb, roCartList ), out roExc );
+			if( roExc != null || roListCmd.Status != "success" )
+			{
+				ShowCompletion( strTitle, roListCmd, roExc );
+				RefreshInventory();
+				return;
+			}
+
+			CForm_RollbackOptions roForm = new CForm_RollbackOptions( roCartList[ 0 ] );
+			// With no point selected the dialog has shown its error already.
+			if( IsDialogAccepted( roForm ) && roForm.Options.RollbackPoint != null )
+			{
+				RunAdminCmd( strTitle, "Roll back the selected cartridge to generation " + roForm.Options.RollbackPoint.Generation + "?",
+				             CCartridge.GetLabelCsv( roCartList ), SystemIcons.Warning,
+				             roCb => m_roAdminServer.RollbackCartridgeAsync( roCb, roCartList, roForm.Options ) );
+			}
+			else
+			{
+				// Listing took the cartridge out of use.
+				RefreshInventory();
+			}
 		}
 
 		#endregion

@@ -44,5 +44,36 @@ namespace LtfsGuiLeAdmin.Tests
                 Assert.Equal(new[] { "Failed to add drive", "OK" }, new[] { TextOf(roForm, "m_roMessageLabel"), TextOf(roForm, "m_roButton1") });
             }
         }
+
+        [Fact]
+        public void FormatDialogs_ShowTheirWarnings_AndDisableOk()
+        {
+            using (CForm_FormatOptions roForm = new CForm_FormatOptions())
+            {
+                roForm.Show();
+                Control roVolume = roForm.Controls.Find("m_roVolumeTextBox", true).Single();
+                Control roWarning = roForm.Controls.Find("m_roWarnVolumeTextBox", true).Single();
+                roVolume.Text = "a:b";
+                Assert.True(roWarning.Visible);
+                Assert.StartsWith("Field must be less than 256 characters", roWarning.Text);
+                Assert.False(roForm.Controls.Find("m_roOKButton", true).Single().Enabled);
+
+                roVolume.Text = "Backup 1";
+                Assert.False(roWarning.Visible);
+                Assert.Equal("Backup 1", roForm.Options.TapeVolumeName);
+            }
+
+            using (CForm_AdvancedFormatOptions roForm = new CForm_AdvancedFormatOptions(new CFormatOptions()))
+            {
+                roForm.Show();
+                roForm.Controls.Find("m_roNameTextBox", true).Single().Text = "*.jpg";
+                Assert.Equal("A name filter needs a size filter.", TextOf(roForm, "m_roNameWarnLabel"));
+                Assert.False(roForm.Controls.Find("m_roOKButton", true).Single().Enabled);
+
+                roForm.Controls.Find("m_roSizeTextBox", true).Single().Text = "100";
+                Assert.True(roForm.Controls.Find("m_roOKButton", true).Single().Enabled);
+                Assert.Equal("size=100/name=*.jpg", roForm.Options.Policy);
+            }
+        }
     }
 }
