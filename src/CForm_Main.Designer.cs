@@ -126,7 +126,7 @@ namespace LtfsGuiLeAdmin
 			this.m_roListDrives.TabIndex = 4;
 			this.m_roListDrives.UseCompatibleStateImageBehavior = false;
 			this.m_roListDrives.View = System.Windows.Forms.View.Details;
-			this.m_roListDrives.SelectedIndexChanged += new System.EventHandler( this.On_ListDrives_SelectedIndexChanged );
+			this.m_roListDrives.SelectedIndexChanged += new System.EventHandler( this.On_List_SelectedIndexChanged );
 			// 
 			// m_roColDriveSerial
 			// 
@@ -175,7 +175,7 @@ namespace LtfsGuiLeAdmin
 			this.m_roListCartridges.TabIndex = 6;
 			this.m_roListCartridges.UseCompatibleStateImageBehavior = false;
 			this.m_roListCartridges.View = System.Windows.Forms.View.Details;
-			this.m_roListCartridges.SelectedIndexChanged += new System.EventHandler( this.On_ListCartridges_SelectedIndexChanged );
+			this.m_roListCartridges.SelectedIndexChanged += new System.EventHandler( this.On_List_SelectedIndexChanged );
 			this.m_roListCartridges.ColumnClick += new System.Windows.Forms.ColumnClickEventHandler( this.On_ListCartridges_ColumnClick );
 			// 
 			// m_roColCartLabel

@@ -246,20 +246,15 @@ namespace LtfsGuiLeAdmin
 			}
 		}
 
-		private void On_ListDrives_SelectedIndexChanged( object sender, EventArgs e )
+		/// <summary>
+		/// Both lists: the selected drive or cartridge is shown in the details box.
+		/// </summary>
+		private void On_List_SelectedIndexChanged( object sender, EventArgs e )
 		{
-			if( m_roListDrives.SelectedItems.Count > 0 )
+			ListView roList = (ListView)sender;
+			if( roList.SelectedItems.Count > 0 )
 			{
-				m_roTextDetails.Text = m_roListDrives.SelectedItems[ 0 ].Tag.ToString();
-			}
-			UpdateCommandButtons();
-		}
-
-		private void On_ListCartridges_SelectedIndexChanged( object sender, EventArgs e )
-		{
-			if( m_roListCartridges.SelectedItems.Count > 0 )
-			{
-				m_roTextDetails.Text = m_roListCartridges.SelectedItems[ 0 ].Tag.ToString();
+				m_roTextDetails.Text = roList.SelectedItems[ 0 ].Tag.ToString();
 			}
 			UpdateCommandButtons();
 		}
