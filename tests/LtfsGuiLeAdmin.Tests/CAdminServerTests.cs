@@ -40,10 +40,10 @@ namespace LtfsGuiLeAdmin.Tests
 
                 Assert.Equal(new[] { "1013000101", "1013000102", "1013000103" }, CDrive.GetSerialList(roServer.DriveInventory));
                 CDrive roDrive = roServer.DriveInventory[2];
-                Assert.Equal("/dev/IBMtape2", roDrive.Device);
+                Assert.Equal("/dev/nst2", roDrive.Device);
                 Assert.Equal(258, roDrive.LibraryAddress);
                 Assert.Equal("Not installed", roDrive.DisplayStatus);
-                Assert.Contains("Drive Type:         ULT3580-TD6", roDrive.ToString());
+                Assert.Contains("Drive Type:         LTO6-DRIVE", roDrive.ToString());
             }
         }
 
