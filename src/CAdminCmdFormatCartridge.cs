@@ -32,7 +32,8 @@ namespace LtfsGuiLeAdmin
         {
             // Only the first cartridge in the list is used; an empty list throws here.
             m_roTargetCartridge = roCartridgeList[0];
-            m_roFormatOptions = roFormatOptions;
+            // Without options the format runs with the defaults that the dialog starts with.
+            m_roFormatOptions = (roFormatOptions == null) ? new CFormatOptions() : roFormatOptions;
         }
         
         /// <summary>
@@ -44,7 +45,6 @@ namespace LtfsGuiLeAdmin
             //Convert from gui options to argument dictionary.
             Dictionary<string, string> ActionArgs = new Dictionary<string, string>();
 
-            // Options are read without a null check, so the default null options make this throw.
             // An empty volume name sends no volume_name argument.
             if (m_roFormatOptions.TapeVolumeName != "")
             {

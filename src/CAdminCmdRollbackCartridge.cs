@@ -33,7 +33,8 @@ namespace LtfsGuiLeAdmin
             // Only the first cartridge in the list is used; an empty list throws here when the
             // command is built.
             m_roTargetCartridge = roCartridgeList[0];
-            m_roRollbackOptions = roOptions;
+            // Without options no generation is sent, as with options that hold no rollback point.
+            m_roRollbackOptions = (roOptions == null) ? new CLtfsckOptions() : roOptions;
         }
 
         /// <summary>
@@ -45,8 +46,6 @@ namespace LtfsGuiLeAdmin
             //Convert from gui options to argument dictionary.
             Dictionary<string, string> ActionArgs = new Dictionary<string, string>();
 
-            // Options are read without a null check, so a command built with the default null
-            // options throws here when run.
             if (m_roRollbackOptions.RollbackPoint != null)
             {
                 // Without a rollback point no generation argument is sent, and the rollback action

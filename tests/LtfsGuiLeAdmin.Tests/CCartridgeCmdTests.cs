@@ -33,7 +33,8 @@ namespace LtfsGuiLeAdmin.Tests
             {
                 CAdminServer roServer = roSession.AdminServer;
                 CCartridge[] aroCarts = { roSession.Cartridge("LTO001L6") };
-                CAdminCmdBase roCmd = roSession.Command(roCb => roServer.FormatCartridgeAsync(roCb, aroCarts, new CFormatOptions()));
+                // Without options the format runs with the dialog's defaults.
+                CAdminCmdBase roCmd = roSession.Command(roCb => roServer.FormatCartridgeAsync(roCb, aroCarts));
                 Assert.Equal(new[] { "error", "Failed to format cartridge LTO001L6", "Cartridge holds LTFS; format it with force" },
                              new[] { roCmd.Status, roCmd.Message, roCmd.Output });
 
@@ -94,6 +95,11 @@ namespace LtfsGuiLeAdmin.Tests
                 aroCarts[0] = roSession.Cartridge("LTO001L6");
                 roSession.Command(roCb => roServer.ListRollbackPointsAsync(roCb, aroCarts));
                 Assert.Equal(new[] { 1, 2 }, aroCarts[0].RollbackPointList.Select(roPoint => roPoint.Generation));
+
+                // Without options no generation is sent, and the server's refusal is reported.
+                aroCarts[0] = roSession.Cartridge("LTO001L6");
+                CAdminCmdBase roCmd = roSession.Command(roCb => roServer.RollbackCartridgeAsync(roCb, aroCarts, null));
+                Assert.Equal(new[] { "error", "Failed to rollback cartridge LTO001L6" }, new[] { roCmd.Status, roCmd.Message });
             }
         }
     }
