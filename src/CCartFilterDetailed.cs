@@ -269,9 +269,9 @@ namespace LtfsGuiLeAdmin
 								blResult = (0==idx);
 								break;
 							case -1:
-								// IndexOf gives only the first occurrence, so a keyword that also
-								// appears earlier fails here. For "1A1" with keyword "1", idx is 0
-								// and the end position is 2, so there is no match.
+								// The last occurrence is the one that can end the text: for "1A1"
+								// with keyword "1", idx is 2, the end position.
+								idx = strValue.LastIndexOf(astrKeywords[x]);
 								blResult = (idx == (strValue.Length - astrKeywords[x].Length));
 								break;
 							default:

@@ -192,10 +192,7 @@ namespace LtfsGuiLeAdmin
 			switch (type)
 			{
 				case "Unknown":
-					// The returned display text here is spelled differently from the input
-					// "Unknown", so a round trip through GetSlotTypeString_Filter does not map
-					// back to "Unknown".
-					ret = "Unkown";
+					ret = "Unknown";
 					break;
 
 				case "Medium transport element":
@@ -237,7 +234,7 @@ namespace LtfsGuiLeAdmin
 			switch (type)
 			{
 				case "Unknown":
-					ret = "Unkown";
+					ret = "Unknown";
 					break;
 
 				case "Robot":

@@ -48,6 +48,7 @@ namespace LtfsGuiLeAdmin.Tests
         [Theory]
         [InlineData("XX LTO01", "", "", "010")]
         [InlineData("", "L5 XX", "", "007")]
+        [InlineData("", "6", "", "001 002 003 004 005 006 008 009 010")]
         [InlineData("", "", "O01 08", "008 010")]
         [InlineData("LTO", "L6", "0", "001 002 003 004 005 006 008 009 010")]
         [InlineData("TO", "", "", "")]
