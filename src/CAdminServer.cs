@@ -18,18 +18,21 @@ namespace LtfsGuiLeAdmin
         {
             this.HostName = DefaultHost;
             this.Port = DefaultPort;
+            this.m_dlgOnAdminCmdStatusUpdate = this.OnAdminCmdStatusUpdate;
         }
 
         public CAdminServer(string strHost, ushort nPort)
         {
             this.HostName = strHost;
             this.Port = nPort;
+            this.m_dlgOnAdminCmdStatusUpdate = this.OnAdminCmdStatusUpdate;
         }
 
         public CAdminServer(CAdminServer roSrc)
         {
             this.HostName = roSrc.HostName;
             this.Port = roSrc.Port;
+            this.m_dlgOnAdminCmdStatusUpdate = this.OnAdminCmdStatusUpdate;
         }
 
         public string HostName { get; set; }
@@ -68,13 +71,12 @@ namespace LtfsGuiLeAdmin
         #region Object Overrides
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return this.FriendlyServerName.GetHashCode();
         }
 
         /// <summary>
         /// Two servers are equal when their "host:port" strings match exactly, so the check is
-        /// case-sensitive on the host name. GetHashCode is still based on identity, so two equal
-        /// instances can hash differently.
+        /// case-sensitive on the host name. GetHashCode hashes the same string.
         /// </summary>
         public override bool Equals(Object obj)
         {
@@ -460,16 +462,18 @@ namespace LtfsGuiLeAdmin
             }
 
 
-            // Completed handlers are called once and then cleared, so each set of callbacks
-            // registered in RunAdminCmdAsync fires for only one command.
-            if (!Object.ReferenceEquals(this.m_dlgOnAsyncCompleted, null))
-            {
-                this.m_dlgOnAsyncCompleted(this, roCompletedArgs);
-                this.m_dlgOnAsyncCompleted = null;
-            }
+            // Completed handlers are cleared and then called once, so each set of callbacks
+            // registered in RunAdminCmdAsync fires for only one command, and a handler may start
+            // the next command with callbacks of its own.
+            DOnAsyncCompleted dlgOnAsyncCompleted = this.m_dlgOnAsyncCompleted;
+            this.m_dlgOnAsyncCompleted = null;
             // Progress handlers are cleared even when no completed handler was registered, so they
             // never carry over to the next command.
             this.m_dlgOnAsyncProgress = null;
+            if (!Object.ReferenceEquals(dlgOnAsyncCompleted, null))
+            {
+                dlgOnAsyncCompleted(this, roCompletedArgs);
+            }
         }
 
         /// <summary>

@@ -31,6 +31,10 @@ namespace LtfsGuiLeAdmin
 			InitializeComponent();
 
 			AdjustComponent();
+
+			// An empty state for the FormState setter to copy into
+			m_roFormState = new CCompletionFormState("", "", null, new string[] { "" }, "");
+			m_roCompletionFormStateBindingSource.Add(m_roFormState);
 		}
 
 		/// <summary>

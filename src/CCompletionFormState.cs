@@ -103,7 +103,8 @@ namespace LtfsGuiLeAdmin
             get { return m_roIcon1; }
             set { m_roIcon1 = value;
                 // Drawn at 32 by 32 from the top-left corner; a larger icon is clipped. Setting a
-                // null icon here throws in DrawIcon.
+                // null icon here throws in DrawIcon. The previous bitmap is disposed.
+                if (m_roBitmap1 != null) m_roBitmap1.Dispose();
                 m_roBitmap1 = new Bitmap(32, 32);
             Graphics g1 = Graphics.FromImage(m_roBitmap1);
             g1.DrawIcon(m_roIcon1, 0, 0);

@@ -130,6 +130,9 @@ namespace LtfsGuiLeAdmin
             set
             {
                 m_roFormState = value;
+                // The binding source shows its own item, so the new state replaces the old one there.
+                m_roConfirmationFormStateBindingSource.Clear();
+                m_roConfirmationFormStateBindingSource.Add(m_roFormState);
                 RefreshFormState();
             }
         }

@@ -44,8 +44,9 @@ namespace LtfsGuiLeAdmin
 			set
 			{
 				m_roIcon1	= value;
-				// Each assignment makes a fresh 32 by 32 bitmap of the icon; the previous bitmap
-				// is not disposed here.
+				// Each assignment makes a fresh 32 by 32 bitmap of the icon and disposes the
+				// previous bitmap.
+				if (m_roBitmap1 != null) m_roBitmap1.Dispose();
 				m_roBitmap1	= new Bitmap(32, 32);
 
 				Graphics roGraphics	= Graphics.FromImage(m_roBitmap1);

@@ -141,8 +141,7 @@ namespace LtfsGuiLeAdmin
         /// <param name="roAdminServer"></param>
         public CForm_GetAdminServer( CAdminServer roAdminServer )
         {
-            // Assigned before the text boxes are filled below, because each TextChanged runs
-            // validation that writes into this object.
+            // The OK button writes the checked host and port into this object.
             m_roAdminServer = roAdminServer;
             InitializeComponent();
 
@@ -157,6 +156,9 @@ namespace LtfsGuiLeAdmin
 		/// </summary>
         private void m_roButton_OK_Click(object sender, EventArgs e)
         {
+            // Only OK hands the checked values to the caller's object; Cancel leaves it as it was.
+            m_roAdminServer.Port = Convert.ToUInt16( m_roTextBox_Port.Text );
+            m_roAdminServer.HostName = m_roTexBox_Host.Text;
             Close();
         }
 
@@ -205,16 +207,12 @@ namespace LtfsGuiLeAdmin
                     throw new System.FormatException();
                 }
                 m_roLabel_InvalidPort.Visible = false;
-                // Written before the host is checked, so a valid port reaches the caller's object
-                // even while the host is blank. Edits apply as typed, not on OK.
-                m_roAdminServer.Port = Port;
 
                 // Only blank or whitespace-only hosts are rejected; no address format is checked.
                 if (string.IsNullOrWhiteSpace(m_roTexBox_Host.Text))
                 { 
                     throw new System.FormatException(); 
                 }
-                m_roAdminServer.HostName = m_roTexBox_Host.Text;
 
                 fReturn = true;
             }

@@ -61,7 +61,7 @@ namespace LtfsGuiLeAdmin
 
 		private void On_ButtConnect_Click( object sender, EventArgs e )
 		{
-			// The dialog edits its server as the user types, so it gets a copy.
+			// The dialog gets a copy: the server in use keeps its host and port until the new one connects.
 			CAdminServer roAdminServer = ( m_roAdminServer == null ) ? new CAdminServer() : new CAdminServer( m_roAdminServer );
 			CForm_GetAdminServer roForm = new CForm_GetAdminServer( roAdminServer );
 			if( IsDialogAccepted( roForm ) )
@@ -165,11 +165,8 @@ namespace LtfsGuiLeAdmin
 			UpdateCommandButtons();
 			ShowInventoryError( "drive", roArgs.Error );
 
-			// The server drops its completed callbacks after this one returns, so the next
-			// command starts once it has.
-			BeginInvoke( new MethodInvoker( () =>
-				m_roAdminServer.RefreshCartridgeInventoryAsync( new CAdminServer.CAsyncCallbacks( On_CartridgeInventoryCompleted ),
-				                                                m_roCheckForce.Checked ) ) );
+			m_roAdminServer.RefreshCartridgeInventoryAsync( new CAdminServer.CAsyncCallbacks( On_CartridgeInventoryCompleted ),
+			                                                m_roCheckForce.Checked );
 		}
 
 		private void On_CartridgeInventoryCompleted( object roSender, CAdminServer.CAsyncCompletedArgs roArgs )
@@ -452,8 +449,8 @@ namespace LtfsGuiLeAdmin
 			}
 
 			CForm_RollbackOptions roForm = new CForm_RollbackOptions( roCartList[ 0 ] );
-			// With no point selected the dialog has shown its error already.
-			if( IsDialogAccepted( roForm ) && roForm.Options.RollbackPoint != null )
+			// With no point selected the dialog shows its error and closes as cancelled.
+			if( IsDialogAccepted( roForm ) )
 			{
 				RunAdminCmd( strTitle, "Roll back the selected cartridge to generation " + roForm.Options.RollbackPoint.Generation + "?",
 				             CCartridge.GetLabelCsv( roCartList ), SystemIcons.Warning,

@@ -170,6 +170,7 @@ namespace LtfsGuiLeAdmin
             // font's name.
             System.Drawing.Font roFont = new System.Drawing.Font( System.Drawing.SystemFonts.DialogFont.Name, 12, System.Drawing.FontStyle.Bold );
             m_roLabel1.Font = roFont;
+            this.Disposed += ( roSender, roArgs ) => roFont.Dispose();
         }
 
         /// <summary>
@@ -232,10 +233,12 @@ namespace LtfsGuiLeAdmin
             catch (ArgumentOutOfRangeException)
             {
                 MessageBox.Show( "No rollback point is selected", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error );
+                // The dialog then closes as cancelled, so no rollback runs without a point.
+                this.DialogResult = DialogResult.Cancel;
             }
             finally
             {
-                // Closes in both cases, and the button's DialogResult is OK either way.
+                // Closes in both cases.
                 this.Close();
             }
         }

@@ -46,6 +46,86 @@ namespace LtfsGuiLeAdmin.Tests
         }
 
         [Fact]
+        public void ConfirmationAndCompletionForms_ShowAStateSetAfterConstruction()
+        {
+            using (CConfirmationForm roForm = new CConfirmationForm())
+            {
+                roForm.FormState = new CConfirmationFormState("Add Drive", "Add the selected drives?", "1013000101");
+                roForm.Show();
+                Assert.Equal(new[] { "Add Drive", "1013000101" }, new[] { roForm.Text, TextOf(roForm, "m_roStatusLabel") });
+                roForm.FormState = new CConfirmationFormState("Remove Drive", "Remove the selected drives?", "1013000102");
+                Assert.Equal(new[] { "Remove Drive", "1013000102" }, new[] { roForm.Text, TextOf(roForm, "m_roStatusLabel") });
+            }
+
+            using (CCompletionForm roForm = new CCompletionForm())
+            {
+                roForm.FormState = new CCompletionFormState("Add Drive", "Drive is successfully added", null, new[] { "Status: success" }, "OK");
+                roForm.Show();
+                roForm.Refresh();
+                Assert.Equal(new[] { "Add Drive", "Drive is successfully added", "Status: success" },
+                             new[] { roForm.Text, TextOf(roForm, "m_roMessageLabel"), TextOf(roForm, "m_roStatusTextBox") });
+            }
+        }
+
+        [Fact]
+        public void GetAdminServer_RefusesAPortOutOfRange_AndOnlyOkChangesTheServer()
+        {
+            CAdminServer roServer = new CAdminServer();
+            using (CForm_GetAdminServer roForm = new CForm_GetAdminServer(roServer))
+            {
+                roForm.Show();
+                roForm.Controls.Find("m_roTextBox_Port", true).Single().Text = "65536";
+                Assert.True(roForm.Controls.Find("m_roLabel_InvalidPort", true).Single().Visible);
+                Assert.False(roForm.Controls.Find("m_roButton_OK", true).Single().Enabled);
+
+                roForm.Controls.Find("m_roTextBox_Port", true).Single().Text = "7601";
+                ((Button)roForm.Controls.Find("m_roButton_Cacnel", true).Single()).PerformClick();
+                Assert.Equal("localhost:7600", roServer.FriendlyServerName);
+            }
+
+            using (CForm_GetAdminServer roForm = new CForm_GetAdminServer(roServer))
+            {
+                roForm.Show();
+                roForm.Controls.Find("m_roTextBox_Port", true).Single().Text = "7601";
+                ((Button)roForm.Controls.Find("m_roButton_OK", true).Single()).PerformClick();
+                Assert.Equal("localhost:7601", roServer.FriendlyServerName);
+            }
+        }
+
+        [Fact]
+        public void RollbackOptions_OkWithoutAPoint_ShowsTheErrorAndIsNotAccepted()
+        {
+            CCartridge roCart = new CCartridge(null) { RollbackPointList = new[] { new CRollbackPoint(1, "2026-11-01 09:00:00") } };
+            using (CForm_RollbackOptions roForm = new CForm_RollbackOptions(roCart))
+            {
+                // Clicks OK once the dialog is open, then closes the error box that it shows.
+                Timer roTimer = new Timer { Interval = 50 };
+                bool isErrorShown = false;
+                bool isClicked = false;
+                roTimer.Tick += (roSender, roArgs) =>
+                {
+                    Form roBox = Application.OpenForms.Cast<Form>().FirstOrDefault(roOpen => roOpen.Text == "Error");
+                    if (roBox != null)
+                    {
+                        roTimer.Stop();
+                        isErrorShown = true;
+                        roBox.Close();
+                    }
+                    else if (roForm.Visible && !isClicked)
+                    {
+                        // After this tick returns: the timer does not tick while its handler runs.
+                        isClicked = true;
+                        roForm.BeginInvoke(new MethodInvoker(((Button)roForm.Controls.Find("m_roOKButton", true).Single()).PerformClick));
+                    }
+                };
+                roTimer.Start();
+                Assert.NotEqual(DialogResult.OK, roForm.ShowDialog());
+                Assert.True(isErrorShown);
+                Assert.Null(roForm.Options.RollbackPoint);
+            }
+        }
+
+        [Fact]
         public void FormatDialogs_ShowTheirWarnings_AndDisableOk()
         {
             using (CForm_FormatOptions roForm = new CForm_FormatOptions())
