@@ -40,7 +40,7 @@ namespace LtfsGuiLeAdmin
         public ltfsadminlib.LTFSAdminSession m_roAdminSession;
 
         private ltfsadminlib.LTFSNode m_roLTFSNodeInventory;
-        public ltfsadminlib.LTFSNode NodeInventoty
+        public ltfsadminlib.LTFSNode NodeInventory
         {
             get { return m_roLTFSNodeInventory; }
         }
@@ -332,16 +332,16 @@ namespace LtfsGuiLeAdmin
 
         #region Object Overrides
         /// <summary>
-        /// NodeInventoty is only set by Connect, so calling ToString before Connect throws.
+        /// NodeInventory is only set by Connect, so calling ToString before Connect throws.
         /// </summary>
         public override string ToString()
         {
             StringWriter sw = new StringWriter();
             sw.Write("Object Type:        LTFS Node"); sw.WriteLine();
-            sw.Write("Node Name:          " + this.NodeInventoty.node_name); sw.WriteLine();
-            sw.Write("Status:             " + this.NodeInventoty.status); sw.WriteLine();
-            sw.Write("Mount Point:        " + this.NodeInventoty.mount_point); sw.WriteLine(); 
-            sw.Write("Work Directory:     " + this.NodeInventoty.work_dir); sw.WriteLine(); 
+            sw.Write("Node Name:          " + this.NodeInventory.node_name); sw.WriteLine();
+            sw.Write("Status:             " + this.NodeInventory.status); sw.WriteLine();
+            sw.Write("Mount Point:        " + this.NodeInventory.mount_point); sw.WriteLine(); 
+            sw.Write("Work Directory:     " + this.NodeInventory.work_dir); sw.WriteLine(); 
 
             return sw.ToString();
         }
@@ -374,19 +374,19 @@ namespace LtfsGuiLeAdmin
         /// Status lines are cleared before the new command starts, so LastAdminCmdStatus only ever
         /// holds messages posted for the most recent command.
         /// </summary>
-        private void RunAdminCmdAsync(CAdminServer.CAsyncCallbacks roAsyncCallabcks, CAdminCmdBase roAdminCmd)
+        private void RunAdminCmdAsync(CAdminServer.CAsyncCallbacks roAsyncCallbacks, CAdminCmdBase roAdminCmd)
         {
             m_roLastAdminCmdStatus.Clear();
             // Callbacks are added to shared handler lists rather than tied to this command. If two
             // commands overlap, both sets of callbacks fire on the first completion and are then
             // dropped.
-            if (!Object.ReferenceEquals(roAsyncCallabcks, null))
+            if (!Object.ReferenceEquals(roAsyncCallbacks, null))
             {
-                if (!Object.ReferenceEquals(roAsyncCallabcks.OnAsyncCompleted, null))
-                    this.m_evtOnAsyncCompleted += roAsyncCallabcks.OnAsyncCompleted;
+                if (!Object.ReferenceEquals(roAsyncCallbacks.OnAsyncCompleted, null))
+                    this.m_evtOnAsyncCompleted += roAsyncCallbacks.OnAsyncCompleted;
 
-                if (!Object.ReferenceEquals(roAsyncCallabcks.OnAsyncProgress, null))
-                    this.m_evtOnAsyncProgress += roAsyncCallabcks.OnAsyncProgress;
+                if (!Object.ReferenceEquals(roAsyncCallbacks.OnAsyncProgress, null))
+                    this.m_evtOnAsyncProgress += roAsyncCallbacks.OnAsyncProgress;
             }
 
             // The AsyncOperation must be created on the calling thread so that it captures that

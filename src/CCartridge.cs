@@ -282,7 +282,7 @@ namespace LtfsGuiLeAdmin
 				{
 					// "-" marks a status whose capacity figures are not trusted; an exception
 					// while formatting yields an empty cell instead of breaking the grid.
-					return(IsCapacityValid ? FormatKibitye(Capacity) : "-");
+					return(IsCapacityValid ? FormatKibibyte(Capacity) : "-");
 				}
 				catch (Exception)
 				{
@@ -297,7 +297,7 @@ namespace LtfsGuiLeAdmin
 			{
 				try
 				{
-					return(IsCapacityValid ? FormatKibitye(Remaining) : "-");
+					return(IsCapacityValid ? FormatKibibyte(Remaining) : "-");
 				}
 				catch (Exception)
 				{
@@ -538,7 +538,7 @@ namespace LtfsGuiLeAdmin
 		/// </summary>
 		/// <param name="uVal">Unformatted data in bytes</param>
 		/// <returns>Formatted string</returns>
-		public static string FormatKibitye(ulong uVal)
+		public static string FormatKibibyte(ulong uVal)
 		{
 			string	ret	= "";
 			ulong	divisor				= (ulong)1;
@@ -844,11 +844,11 @@ namespace LtfsGuiLeAdmin
 			// off the zero-divisor path.
 			if (obj_cart.total_cap != 0)
 			{
-				oSw.Write("Capacity:           " + FormatKibitye(Capacity));	oSw.WriteLine();
+				oSw.Write("Capacity:           " + FormatKibibyte(Capacity));	oSw.WriteLine();
 				// Assumes Remaining does not exceed Capacity; otherwise the unsigned subtraction
 				// wraps to a huge value.
-				oSw.Write("Used Capacity:      " + FormatKibitye(Capacity - Remaining));	oSw.WriteLine();
-				oSw.Write("Remaining Capacity: " + FormatKibitye(Remaining));	oSw.WriteLine();
+				oSw.Write("Used Capacity:      " + FormatKibibyte(Capacity - Remaining));	oSw.WriteLine();
+				oSw.Write("Remaining Capacity: " + FormatKibibyte(Remaining));	oSw.WriteLine();
 				oSw.Write("Used Ratio:         " + PercentUsed + "%");			oSw.WriteLine();
 			}
 

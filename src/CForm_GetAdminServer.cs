@@ -11,12 +11,12 @@ namespace LtfsGuiLeAdmin
     public class CForm_GetAdminServer : System.Windows.Forms.Form
     {
         private System.ComponentModel.IContainer components;
-        private System.Windows.Forms.TextBox m_roTexBox_Host;
+        private System.Windows.Forms.TextBox m_roTextBox_Host;
         private System.Windows.Forms.Label m_roLabel_Host;
         private System.Windows.Forms.Label m_roLabel_Port;
         private System.Windows.Forms.TextBox m_roTextBox_Port;
         private System.Windows.Forms.Button m_roButton_OK;
-        private System.Windows.Forms.Button m_roButton_Cacnel;
+        private System.Windows.Forms.Button m_roButton_Cancel;
         private System.Windows.Forms.Label m_roLabel_InvalidPort;
         private LtfsGuiLeAdmin.CAdminServer m_roAdminServer;
 
@@ -39,22 +39,22 @@ namespace LtfsGuiLeAdmin
 		/// </summary>
 		private void InitializeComponent()
 			{
-            this.m_roTexBox_Host = new System.Windows.Forms.TextBox();
+            this.m_roTextBox_Host = new System.Windows.Forms.TextBox();
             this.m_roLabel_Host = new System.Windows.Forms.Label();
             this.m_roLabel_Port = new System.Windows.Forms.Label();
             this.m_roTextBox_Port = new System.Windows.Forms.TextBox();
             this.m_roButton_OK = new System.Windows.Forms.Button();
-            this.m_roButton_Cacnel = new System.Windows.Forms.Button();
+            this.m_roButton_Cancel = new System.Windows.Forms.Button();
             this.m_roLabel_InvalidPort = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 
-            // m_roTexBox_Host
+            // m_roTextBox_Host
             // 
-            this.m_roTexBox_Host.Location = new System.Drawing.Point(151, 13);
-            this.m_roTexBox_Host.Name = "m_roTexBox_Host";
-            this.m_roTexBox_Host.Size = new System.Drawing.Size(275, 20);
-            this.m_roTexBox_Host.TabIndex = 0;
-            this.m_roTexBox_Host.TextChanged += new System.EventHandler(this.m_roTexBox_Host_TextChanged);
+            this.m_roTextBox_Host.Location = new System.Drawing.Point(151, 13);
+            this.m_roTextBox_Host.Name = "m_roTextBox_Host";
+            this.m_roTextBox_Host.Size = new System.Drawing.Size(275, 20);
+            this.m_roTextBox_Host.TabIndex = 0;
+            this.m_roTextBox_Host.TextChanged += new System.EventHandler(this.m_roTextBox_Host_TextChanged);
             // 
             // m_roLabel_Host
             // 
@@ -93,16 +93,16 @@ namespace LtfsGuiLeAdmin
             this.m_roButton_OK.UseVisualStyleBackColor = true;
             this.m_roButton_OK.Click += new System.EventHandler(this.m_roButton_OK_Click);
             // 
-            // m_roButton_Cacnel
+            // m_roButton_Cancel
             // 
-            this.m_roButton_Cacnel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.m_roButton_Cacnel.Location = new System.Drawing.Point(356, 95);
-            this.m_roButton_Cacnel.Name = "m_roButton_Cacnel";
-            this.m_roButton_Cacnel.Size = new System.Drawing.Size(70, 24);
-            this.m_roButton_Cacnel.TabIndex = 5;
-            this.m_roButton_Cacnel.Text = "Cancel";
-            this.m_roButton_Cacnel.UseVisualStyleBackColor = true;
-            this.m_roButton_Cacnel.Click += new System.EventHandler(this.m_roButton_Cacnel_Click);
+            this.m_roButton_Cancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.m_roButton_Cancel.Location = new System.Drawing.Point(356, 95);
+            this.m_roButton_Cancel.Name = "m_roButton_Cancel";
+            this.m_roButton_Cancel.Size = new System.Drawing.Size(70, 24);
+            this.m_roButton_Cancel.TabIndex = 5;
+            this.m_roButton_Cancel.Text = "Cancel";
+            this.m_roButton_Cancel.UseVisualStyleBackColor = true;
+            this.m_roButton_Cancel.Click += new System.EventHandler(this.m_roButton_Cancel_Click);
             // 
             // m_roLabel_InvalidPort
             // 
@@ -118,15 +118,15 @@ namespace LtfsGuiLeAdmin
             this.AcceptButton = this.m_roButton_OK;
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.CancelButton = this.m_roButton_Cacnel;
+            this.CancelButton = this.m_roButton_Cancel;
             this.ClientSize = new System.Drawing.Size(451, 132);
             this.Controls.Add(this.m_roLabel_InvalidPort);
-            this.Controls.Add(this.m_roButton_Cacnel);
+            this.Controls.Add(this.m_roButton_Cancel);
             this.Controls.Add(this.m_roButton_OK);
             this.Controls.Add(this.m_roLabel_Port);
             this.Controls.Add(this.m_roTextBox_Port);
             this.Controls.Add(this.m_roLabel_Host);
-            this.Controls.Add(this.m_roTexBox_Host);
+            this.Controls.Add(this.m_roTextBox_Host);
             this.Name = "CForm_GetAdminServer";
             this.Text = "LTFS Administration Server";
             this.ResumeLayout(false);
@@ -145,7 +145,7 @@ namespace LtfsGuiLeAdmin
             m_roAdminServer = roAdminServer;
             InitializeComponent();
 
-            m_roTexBox_Host.Text = m_roAdminServer.HostName;
+            m_roTextBox_Host.Text = m_roAdminServer.HostName;
             // Port is filled last. Setting the host first validates against an empty port box, so
             // only this second pass sees both values.
             m_roTextBox_Port.Text = m_roAdminServer.Port.ToString();
@@ -158,14 +158,14 @@ namespace LtfsGuiLeAdmin
         {
             // Only OK hands the checked values to the caller's object; Cancel leaves it as it was.
             m_roAdminServer.Port = Convert.ToUInt16( m_roTextBox_Port.Text );
-            m_roAdminServer.HostName = m_roTexBox_Host.Text;
+            m_roAdminServer.HostName = m_roTextBox_Host.Text;
             Close();
         }
 
 		/// <summary>
 		/// Cancel button
 		/// </summary>
-        private void m_roButton_Cacnel_Click(object sender, EventArgs e)
+        private void m_roButton_Cancel_Click(object sender, EventArgs e)
         {
             Close();
         }
@@ -181,7 +181,7 @@ namespace LtfsGuiLeAdmin
         /// <summary>
         /// Host name text box changed
         /// </summary>
-        private void m_roTexBox_Host_TextChanged(object sender, EventArgs e)
+        private void m_roTextBox_Host_TextChanged(object sender, EventArgs e)
         {
             ValidateInputData();
         }
@@ -209,7 +209,7 @@ namespace LtfsGuiLeAdmin
                 m_roLabel_InvalidPort.Visible = false;
 
                 // Only blank or whitespace-only hosts are rejected; no address format is checked.
-                if (string.IsNullOrWhiteSpace(m_roTexBox_Host.Text))
+                if (string.IsNullOrWhiteSpace(m_roTextBox_Host.Text))
                 { 
                     throw new System.FormatException(); 
                 }

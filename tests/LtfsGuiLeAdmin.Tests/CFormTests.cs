@@ -79,7 +79,7 @@ namespace LtfsGuiLeAdmin.Tests
                 Assert.False(roForm.Controls.Find("m_roButton_OK", true).Single().Enabled);
 
                 roForm.Controls.Find("m_roTextBox_Port", true).Single().Text = "7601";
-                ((Button)roForm.Controls.Find("m_roButton_Cacnel", true).Single()).PerformClick();
+                ((Button)roForm.Controls.Find("m_roButton_Cancel", true).Single()).PerformClick();
                 Assert.Equal("localhost:7600", roServer.FriendlyServerName);
             }
 
