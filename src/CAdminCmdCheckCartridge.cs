@@ -32,7 +32,7 @@ namespace LtfsGuiLeAdmin
 				roOption.Add("full_recovery", "true");
 			}
 			
-			string clt_id = m_roTargetCartridge.obj_cart.obj_id;
+			string strCartridgeId = m_roTargetCartridge.obj_cart.obj_id;
 			// Only cartridges in these two states are removed before recovery. If removal fails,
 			// the method returns without attempting recovery.
 			if(m_roTargetCartridge.Status == "Valid LTFS" || m_roTargetCartridge.Status == "Unknown")
@@ -43,7 +43,7 @@ namespace LtfsGuiLeAdmin
 				} catch (ltfsadminlib.AdminException ae) {
 					// catch exception
 					Status = ae.Status;
-					Message = "Failed to remove cartridge " + clt_id + " for recovery operation";
+					Message = "Failed to remove cartridge " + strCartridgeId + " for recovery operation";
 					Output = ae.Reason;
 					return;
 				}
@@ -57,13 +57,13 @@ namespace LtfsGuiLeAdmin
 				} catch (ltfsadminlib.AdminException ae) {
 					// catch exception
 					Status = ae.Status;
-					Message = "Failed to recover cartridge " + clt_id;
+					Message = "Failed to recover cartridge " + strCartridgeId;
 					Output = ae.Reason;
 					return;
 				}
 
 				Status = "success";
-				Message = "Cartridge " + clt_id + " is successfully recovered";
+				Message = "Cartridge " + strCartridgeId + " is successfully recovered";
 				Output = "";
 		}
 	}

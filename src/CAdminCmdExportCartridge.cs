@@ -30,11 +30,11 @@ namespace LtfsGuiLeAdmin
                         roCart.obj_cart.Remove();
                     }
 
-                    System.Collections.Generic.Dictionary<string, string> cmdshr_options = new System.Collections.Generic.Dictionary<string, string>();
-                    cmdshr_options.Add("destination", "ieslot");
+                    Dictionary<string, string> roMoveOptions = new Dictionary<string, string>();
+                    roMoveOptions.Add("destination", "ieslot");
                     // If Remove throws, Move is skipped for that cartridge and the error is
                     // recorded instead.
-                    roCart.obj_cart.Move(cmdshr_options);
+                    roCart.obj_cart.Move(roMoveOptions);
                 }
                 catch (ltfsadminlib.AdminException roEx)
                 {

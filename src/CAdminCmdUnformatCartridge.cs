@@ -24,10 +24,10 @@ namespace LtfsGuiLeAdmin
 
 		public override void RunCmd(int nTimeout = -1)
 		{
-			Dictionary<string, string> udicOption = new Dictionary<string, string>();
+			Dictionary<string, string> roOption = new Dictionary<string, string>();
 			if (m_roUnformatOptions != null && m_roUnformatOptions.LongErase)
 			{
-				udicOption.Add("long_wipe", "true");
+				roOption.Add("long_wipe", "true");
 			}
 
 			string strBarcode = m_roTargetCartridge.obj_cart.obj_id;
@@ -53,7 +53,7 @@ namespace LtfsGuiLeAdmin
 
 			try
 			{
-				m_roTargetCartridge.obj_cart.Unformat(udicOption);
+				m_roTargetCartridge.obj_cart.Unformat(roOption);
 			}
 			catch (AdminException exception)
 			{

@@ -315,17 +315,17 @@ namespace LtfsGuiLeAdmin
 									continue;
 								}
 								// Builds a text like "100MiB" so ParseKibibyte turns the value and
-								// unit into KiB; Remaining is compared in the same unit.
-								ulong KiB = CCartridge.ParseKibibyte(string.Format("{0}{1}", Remaining, RemainingUnit));
+								// unit into bytes, the unit of the cartridge's Remaining.
+								ulong ulRemainingBytes = CCartridge.ParseKibibyte(string.Format("{0}{1}", Remaining, RemainingUnit));
 								bool blCondition = false;
 								// Any condition text other than ">" or "<" leaves blCondition
 								// false and excludes every cartridge.
 								switch (RemainingCondition) {
 								case ">":
-									blCondition = (roCartridge.Remaining > KiB);
+									blCondition = (roCartridge.Remaining > ulRemainingBytes);
 									break;
 								case "<":
-									blCondition = (roCartridge.Remaining < KiB);
+									blCondition = (roCartridge.Remaining < ulRemainingBytes);
 									break;
 								}
 								if (false == blCondition) {
