@@ -38,12 +38,9 @@ namespace LtfsGuiLeAdmin
  
             // Each returned object is cast to a library Drive; a different object type would throw
             // InvalidCastException here.
-            foreach (dynamic temp in m_roResult.objects)
+            foreach (ltfsadminlib.Drive roDrive in m_roResult.objects)
             {
-                global::ltfsadminlib.Drive temp_drive;
-                temp_drive = (global::ltfsadminlib.Drive)temp;
-                CDrive new_drive = new CDrive(temp_drive);
-                m_roDriveList.Add( new_drive );
+                m_roDriveList.Add( new CDrive(roDrive) );
             }
         }
     }

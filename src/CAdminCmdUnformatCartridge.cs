@@ -38,7 +38,7 @@ namespace LtfsGuiLeAdmin
 			{
 				try
 				{
-					m_roTargetCartridge.obj_cart.Remove((Dictionary<string, string>)null);
+					m_roTargetCartridge.obj_cart.Remove(null);
 				}
 				catch (AdminException exception)
 				{

@@ -541,7 +541,7 @@ namespace LtfsGuiLeAdmin
 		public static string FormatKibibyte(ulong uVal)
 		{
 			string	ret	= "";
-			ulong	divisor				= (ulong)1;
+			ulong	divisor				= OneB;
 			string	strDisplayUnitText	= "";
 
 			// Picks the largest unit not above the value, so a result always has an integer part
@@ -573,7 +573,7 @@ namespace LtfsGuiLeAdmin
 			else
 			{
 				// uVal <= KiB
-				divisor				= 1;
+				divisor				= OneB;
 				strDisplayUnitText	= "B";
 			}
 
@@ -592,7 +592,7 @@ namespace LtfsGuiLeAdmin
 
 			// Suppress decimal point for raw byte format
 			string strFmt
-				= (divisor == 1) ? "{0}{2}" : "{0}.{1,2:D2}{2}";
+				= (divisor == OneB) ? "{0}{2}" : "{0}.{1,2:D2}{2}";
 
 			ret = string.Format(strFmt, ulIntegerPart, ulDivPart2, strDisplayUnitText);
 

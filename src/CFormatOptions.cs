@@ -419,39 +419,37 @@ namespace LtfsGuiLeAdmin
 
         public string GetMkltfsArgs()
         {
-            CFormatOptions opt = this;
-
             var args = new System.Collections.Generic.List<string>();
-            if (0 < opt.TapeSerialNumber.Length)
+            if (0 < TapeSerialNumber.Length)
             {
-                args.Add(string.Format("--tape-serial={0}", opt.TapeSerialNumber));
+                args.Add(string.Format("--tape-serial={0}", TapeSerialNumber));
             }
 
-            if (0 < opt.TapeVolumeName.Length)
+            if (0 < TapeVolumeName.Length)
             {
                 // Embedded double quotes are escaped with a backslash, which keeps the quoted
                 // value as one argument.
                 args.Add(string.Format("--volume-name=\"{0}\"", 
-                    opt.TapeVolumeName.Replace("\"","\\\"")));
+                    TapeVolumeName.Replace("\"","\\\"")));
             }
 
-            if (0 < opt.Policy.Length)
+            if (0 < Policy.Length)
             {
                 args.Add(string.Format("--rules=\"{0}\"",
-                    opt.Policy.Replace("\"","\\\"")));
+                    Policy.Replace("\"","\\\"")));
             }
 
-            if (opt.PreventPolicyUpdate)
+            if (PreventPolicyUpdate)
             {
                 args.Add(string.Format("--no-override"));
             }
 
-            if (opt.DisableCompression)
+            if (DisableCompression)
             {
                 args.Add(string.Format("--no-compression"));
             }
 
-            if (opt.ForceFormat)
+            if (ForceFormat)
             {
                 args.Add(string.Format("--force"));
             }
@@ -459,7 +457,7 @@ namespace LtfsGuiLeAdmin
             // BlockSize "Default" has no K/M/G/T prefix, so parsing throws and no --blocksize is
             // passed, which leaves the size to mkltfs. "512KB" gives --blocksize=524288 and "1MB"
             // gives 1048576.
-            string blockLength = (0 < opt.BlockSize.Length) ? opt.BlockSize : opt.DefaultBlockSize;
+            string blockLength = (0 < BlockSize.Length) ? BlockSize : DefaultBlockSize;
             try
             {
                 long indexpart_blocksize = CFormatOptions.ParsePrefixMultiplier(blockLength);

@@ -69,14 +69,13 @@ namespace LtfsGuiLeAdmin
 		/// </summary>
 		public string GetLtfsckCheckArgs()
 		{
-			CLtfsckOptions roLtfsckOptions = this;
 			List<string> roLtfsckArgs = new List<string>();
 
-			if (roLtfsckOptions.FullRecovery) {
+			if (FullRecovery) {
 				roLtfsckArgs.Add("--full-recovery");
 			}
 
-			if (roLtfsckOptions.DeepRecovery) {
+			if (DeepRecovery) {
 				roLtfsckArgs.Add("--deep-recovery");
 			}
 
@@ -89,13 +88,12 @@ namespace LtfsGuiLeAdmin
         /// </summary>
         public string GetLtfsckRollbackArgs()
         {
-            CLtfsckOptions roLtfsckOptions = this;
             List<string> roLtfsckArgs = new List<string>();
 
-            roLtfsckArgs.Add(string.Format("--generation={0}", roLtfsckOptions.RollbackPoint.Generation));
+            roLtfsckArgs.Add(string.Format("--generation={0}", RollbackPoint.Generation));
             roLtfsckArgs.Add("--rollback");
 
-            if (roLtfsckOptions.EraseHistory)
+            if (EraseHistory)
             {
                 roLtfsckArgs.Add("--erase-history");
             }
